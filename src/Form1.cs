@@ -21,7 +21,7 @@ namespace Update
                 using (WebClient wb = new WebClient())
                 {
                     File.Delete(@".\bic.exe");
-                    wb.DownloadFile("https://updates.example/bicupdate/archive/refs/heads/master.zip", "bic.zip");
+                    wb.DownloadFile(System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"], "bic.zip");
                     string zipPath = "bic.zip";
                     string extractPath = @".\";
                     if (Directory.Exists(@".\bicupdate-master"))
@@ -73,8 +73,8 @@ namespace Update
 
                     copiaDiretorio(DirectoryToCopy, CaminhoSaida +
                                       "\\" + DirectoryToCopy.Split
-                                          (System.Convert.ToChar("\\"))[DirectoryToCopy.Split
-                                              (System.Convert.ToChar("\\")).Length - 1]);
+                                          (System.IO.Path.DirectorySeparatorChar)[DirectoryToCopy.Split
+                                              (System.IO.Path.DirectorySeparatorChar).Length - 1]);
                 }
 
             }
