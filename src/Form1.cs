@@ -20,7 +20,6 @@ namespace Update
                 Thread.Sleep(5000);
                 using (WebClient wb = new WebClient())
                 {
-                    File.Delete(@".\bic.exe");
                     wb.DownloadFile(System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"], "bic.zip");
                     string zipPath = "bic.zip";
                     string extractPath = @".\";
@@ -31,6 +30,7 @@ namespace Update
                     ZipFile.ExtractToDirectory(zipPath, extractPath);
                     File.Delete(zipPath);
                     string caminhoOrigem = folder + "\\bicupdate-master";
+                    File.Delete(@".\bic.exe");
                     copiaDiretorio(caminhoOrigem, folder);
                     File.Delete(@".\bicupdate-master\bic.exe");
                     System.Diagnostics.Process.Start("bic.exe");

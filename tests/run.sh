@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Runs Update.exe as a user does: the update job against the stand-in server.
+# Runs Update.exe as a user does: the update job against the stand-in server, then the fallback with no server.
 cd "$(dirname "$0")/.."
 dotnet build src -c Release -nologo -v q >/dev/null || { echo "build failed"; exit 1; }
 t=$(mktemp -d)
@@ -31,6 +31,12 @@ check "update: bic.exe is the served one" cmp $t/app/bic.exe $t/bic.exe
 check "update: bic.exe started" [ -e $t/app/iniciado ]
 check "update: bic.zip and the stale folder gone" [ ! -e $t/app/bic.zip -a ! -e $t/app/bicupdate-master/stale ]
 
+rm -rf $t/app; app $(port); cp $t/bic.exe $t/app; echo c > $t/app/c.txt
+run
+check "fallback: exit code 0" [ $rc = 0 ]
+check "fallback: bic.exe started" [ -e $t/app/iniciado ]
+check "fallback: bic.exe unchanged" cmp $t/app/bic.exe $t/bic.exe
+check "fallback: file unchanged" grep -qx c $t/app/c.txt
 rm -rf $t
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]
